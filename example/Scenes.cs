@@ -1,0 +1,20 @@
+// The scenes the game loads, in build order: index 0 is the menu. Each builder makes the objects
+// the scene's scripts expect, named after the fields they fill.
+using UnityEngine;
+
+namespace Example
+{
+	public static class Scenes
+	{
+		static bool registered;
+
+		public static void Register()
+		{
+			if (registered) return;
+			registered = true;
+			Engine.AddScene("menu", MenuScene.Build);
+			foreach (var name in new[] { "fallingDictionaryInt", "MissingWordfromdisc", "ascending", "OddEven", "arithmeticOpNGUI", "Buttonmgmt", "DestroyNumber", "components" })
+				Engine.AddScene(name, () => Debug.Log("scene " + name + " is not built yet"));
+		}
+	}
+}

@@ -1,0 +1,37 @@
+// Drives the game as the example does: a fresh launch at a scene, then the example's commands.
+using Example;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+	static class Play
+	{
+		/// <summary>A new launch: the game's first-run flag cleared, as a new process has it.</summary>
+		public static string Launch(string scene = null, int seed = 1)
+		{
+			GameMode.callonce = false;
+			PlayerPrefs.DeleteAll();
+			Time.timeScale = 1;
+			Random.seed = seed;
+			return Host.Start(scene);
+		}
+
+		/// <summary>Runs the commands in turn and gives the last screen print.</summary>
+		public static string Do(params string[] commands)
+		{
+			string screen = null;
+			foreach (var c in commands) screen = Host.Run(c);
+			return screen;
+		}
+
+		/// <summary>What a game's home button does: Application.LoadLevel(0).</summary>
+		public static string Home()
+		{
+			Application.LoadLevel(0);
+			return Do("wait 0.04");
+		}
+	}
+}
