@@ -41,6 +41,8 @@ namespace Example
 					(mouseX, mouseY) = (F(1), F(2));
 					Engine.SetMouse(mouseX, mouseY, true, true);
 					Frame();
+					Engine.SetMouse(mouseX, mouseY, false, false);
+					if (!loadedLast) Frame(); // so the print shows what the tap did
 					break;
 				case "hold":
 					(mouseX, mouseY) = (F(1), F(2));

@@ -13,7 +13,8 @@ namespace Example
 			if (registered) return;
 			registered = true;
 			Engine.AddScene("menu", MenuScene.Build);
-			foreach (var name in new[] { "fallingDictionaryInt", "MissingWordfromdisc", "ascending", "OddEven", "arithmeticOpNGUI", "Buttonmgmt", "DestroyNumber", "components" })
+			Engine.AddScene("fallingDictionaryInt", LetterScenes.CatchLetter);
+			foreach (var name in new[] { "MissingWordfromdisc", "ascending", "OddEven", "arithmeticOpNGUI", "Buttonmgmt", "DestroyNumber", "components" })
 				Engine.AddScene(name, () => Debug.Log("scene " + name + " is not built yet"));
 		}
 	}

@@ -19,6 +19,17 @@ namespace Tests
 			return Host.Start(scene);
 		}
 
+		/// <summary>Runs frames until the condition holds; false if it does not within the time.</summary>
+		public static bool Until(System.Func<bool> condition, float seconds = 30)
+		{
+			for (int i = 0; i < seconds * 30; i++)
+			{
+				if (condition()) return true;
+				Do("wait 0.03");
+			}
+			return condition();
+		}
+
 		/// <summary>Runs the commands in turn and gives the last screen print.</summary>
 		public static string Do(params string[] commands)
 		{
