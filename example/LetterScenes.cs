@@ -17,10 +17,29 @@ namespace Example
 			game.g = LetterPrefab();
 			game.waterdropaudio = Audio("waterdropaudio");
 			game.failbuzzer = Audio("failbuzzer");
-			var floor = Obj("floor", 0, -2, -3.84f);
-			Box(floor, 30, 1).isTrigger = true;
-			floor.AddComponent<MinusScore>().glassBroke = Audio("glassBroke");
+			Floor(-2).AddComponent<MinusScore>().glassBroke = Audio("glassBroke");
 			ScoreObjAsset();
+		}
+
+		public static void MissingWord()
+		{
+			var basket = Obj("Basket", 0, 1.75f, -3.84f);
+			var game = Script<MissingWordDisc>(basket);
+			basket.AddComponent<BasketMovementMissingWord>();
+			Box(basket, 2.4f, 0.6f);
+			game.g = LetterPrefab();
+			game.waterdropaudio = Audio("waterdropaudio");
+			game.failbuzzer = Audio("failbuzzer");
+			Floor(-5).AddComponent<MinusScoreForMissingWord>().glassBroke = Audio("glassBroke");
+			ScoreObjAsset();
+		}
+
+		/// <summary>A trigger across the play area, below the basket.</summary>
+		static GameObject Floor(float y)
+		{
+			var floor = Obj("floor", 0, y, -3.84f);
+			Box(floor, 30, 1).isTrigger = true;
+			return floor;
 		}
 
 		static BoxCollider Box(GameObject go, float width, float height)
@@ -39,7 +58,7 @@ namespace Example
 			Box(letter, 1, 1);
 			letter.AddComponent<MeshRenderer>();
 			letter.AddComponent<DestroyMe>();
-			Obj("letter", letter.transform).AddComponent<TextMesh>().text = "A";
+			Obj("letter", letter.transform).AddComponent<TextMesh>().text = "?";
 			return Engine.Prefab(letter);
 		}
 

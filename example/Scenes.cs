@@ -14,7 +14,8 @@ namespace Example
 			registered = true;
 			Engine.AddScene("menu", MenuScene.Build);
 			Engine.AddScene("fallingDictionaryInt", LetterScenes.CatchLetter);
-			foreach (var name in new[] { "MissingWordfromdisc", "ascending", "OddEven", "arithmeticOpNGUI", "Buttonmgmt", "DestroyNumber", "components" })
+			Engine.AddScene("MissingWordfromdisc", LetterScenes.MissingWord);
+			foreach (var name in new[] { "ascending", "OddEven", "arithmeticOpNGUI", "Buttonmgmt", "DestroyNumber", "components" })
 				Engine.AddScene(name, () => Debug.Log("scene " + name + " is not built yet"));
 		}
 	}

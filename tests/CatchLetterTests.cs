@@ -10,21 +10,7 @@ namespace Tests
 	{
 		static Transform Basket => GameObject.Find("basket").transform;
 
-		/// <summary>Keeps the basket out of the letters' way.</summary>
-		static void Park() => Basket.position = new Vector3(12, 1.06f, -3.84f);
-
-		/// <summary>Waits for a letter in view that passes the test, puts the basket under it and waits until it lands.</summary>
-		static string CatchOne(System.Func<string, bool> wanted)
-		{
-			GameObject letter = null;
-			Assert.True(Until(() => (letter = GameObject.FindGameObjectsWithTag("Letter").FirstOrDefault(l =>
-				l.transform.position.x > -7 && l.transform.position.y > 3 && wanted(l.GetComponentInChildren<TextMesh>().text))) != null), Host.Screen() + MergeScript.mode);
-			var text = letter.GetComponentInChildren<TextMesh>().text;
-			Basket.position = new Vector3(letter.transform.position.x, 1.06f, -3.84f);
-			Assert.True(Until(() => !letter, 3));
-			Park();
-			return text;
-		}
+		static string CatchOne(System.Func<string, bool> wanted) => Catch(Basket, wanted);
 
 		/// <summary>Catches letters the word does not use until the lives are gone.</summary>
 		static void LoseAllLives()
@@ -41,7 +27,7 @@ namespace Tests
 		{
 			Launch();
 			Do("click main", "click alphabetic", "click catchletter", "click fruit");
-			Park();
+			Park(Basket);
 			return MergeScript.strprint;
 		}
 

@@ -30,6 +30,22 @@ namespace Tests
 			return condition();
 		}
 
+		/// <summary>Keeps a letter game's basket out of the letters' way.</summary>
+		public static void Park(Transform basket) => basket.position = new Vector3(12, basket.position.y, basket.position.z);
+
+		/// <summary>Waits for a falling letter in view that passes the test, puts the basket under it and waits until it lands.</summary>
+		public static string Catch(Transform basket, System.Func<string, bool> wanted)
+		{
+			GameObject letter = null;
+			Assert.True(Until(() => (letter = System.Linq.Enumerable.FirstOrDefault(GameObject.FindGameObjectsWithTag("Letter"), l =>
+				l.transform.position.x > -7 && l.transform.position.y > 3 && wanted(l.GetComponentInChildren<TextMesh>().text))) != null), Host.Screen());
+			var text = letter.GetComponentInChildren<TextMesh>().text;
+			basket.position = new Vector3(letter.transform.position.x, basket.position.y, basket.position.z);
+			Assert.True(Until(() => !letter, 3));
+			Park(basket);
+			return text;
+		}
+
 		/// <summary>Runs the commands in turn and gives the last screen print.</summary>
 		public static string Do(params string[] commands)
 		{
