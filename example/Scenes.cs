@@ -15,7 +15,9 @@ namespace Example
 			Engine.AddScene("menu", MenuScene.Build);
 			Engine.AddScene("fallingDictionaryInt", LetterScenes.CatchLetter);
 			Engine.AddScene("MissingWordfromdisc", LetterScenes.MissingWord);
-			foreach (var name in new[] { "ascending", "OddEven", "arithmeticOpNGUI", "Buttonmgmt", "DestroyNumber", "components" })
+			Engine.AddScene("ascending", NumberScenes.Ascending);
+			Engine.AddScene("DestroyNumber", NumberScenes.DestroyNumber);
+			foreach (var name in new[] { "OddEven", "arithmeticOpNGUI", "Buttonmgmt", "components" })
 				Engine.AddScene(name, () => Debug.Log("scene " + name + " is not built yet"));
 		}
 	}

@@ -9,10 +9,11 @@ namespace Tests
 {
 	static class Play
 	{
-		/// <summary>A new launch: the game's first-run flag cleared, as a new process has it.</summary>
+		/// <summary>A new launch: the statics a new process starts with, the game's first-run flag and the tap order.</summary>
 		public static string Launch(string scene = null, int seed = 1)
 		{
 			GameMode.callonce = false;
+			typeof(Destroynum).GetField("isdescending", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
 			PlayerPrefs.DeleteAll();
 			Time.timeScale = 1;
 			Random.seed = seed;
