@@ -11,6 +11,7 @@ namespace Example
 		{
 			var go = new GameObject(name);
 			go.transform.parent = parent;
+			go.transform.localPosition = Vector3.zero;
 			go.SetActive(active);
 			return go;
 		}

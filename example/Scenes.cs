@@ -17,7 +17,8 @@ namespace Example
 			Engine.AddScene("MissingWordfromdisc", LetterScenes.MissingWord);
 			Engine.AddScene("ascending", NumberScenes.Ascending);
 			Engine.AddScene("DestroyNumber", NumberScenes.DestroyNumber);
-			foreach (var name in new[] { "OddEven", "arithmeticOpNGUI", "Buttonmgmt", "components" })
+			Engine.AddScene("OddEven", OddEvenScene.Build);
+			foreach (var name in new[] { "arithmeticOpNGUI", "Buttonmgmt", "components" })
 				Engine.AddScene(name, () => Debug.Log("scene " + name + " is not built yet"));
 		}
 	}

@@ -13,6 +13,7 @@ public class OddEveCheck : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		levelcompl=false;
 	}
 	
 	// Update is called once per frame
@@ -82,6 +83,7 @@ public class OddEveCheck : MonoBehaviour {
 			GameObject sound=GameObject.Find("Yellow");
 			ans=true;
 			UIINtegration.mode="LevelComplete";
+			levelcompl=true;
 		}
 	}
 	void OnTriggerExit()

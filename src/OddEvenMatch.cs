@@ -116,6 +116,7 @@ public class OddEvenMatch : MonoBehaviour
                 GameObject parent = GameObject.Find("Yellow");
                 IsTrue = true;
                 UIINtegration.mode = "LevelComplete";
+                OddEveCheck.levelcompl = true;
 
 
             }
