@@ -18,7 +18,8 @@ namespace Example
 			Engine.AddScene("ascending", NumberScenes.Ascending);
 			Engine.AddScene("DestroyNumber", NumberScenes.DestroyNumber);
 			Engine.AddScene("OddEven", OddEvenScene.Build);
-			foreach (var name in new[] { "arithmeticOpNGUI", "Buttonmgmt", "components" })
+			Engine.AddScene("arithmeticOpNGUI", ArithmeticScene.Build);
+			foreach (var name in new[] { "Buttonmgmt", "components" })
 				Engine.AddScene(name, () => Debug.Log("scene " + name + " is not built yet"));
 		}
 	}

@@ -222,6 +222,7 @@ public class UIManage : MonoBehaviour
 	/// </summary>
 	void SelectNo1()
 	{
+		availableno.Clear ();
 		no2print="";
 		rightlabel.text=""+rightno;
 		wronglabel.text=""+wrongno;
