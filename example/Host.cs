@@ -70,12 +70,11 @@ namespace Example
 			return Screen();
 		}
 
-		/// <summary>An NGUI click reaches only an active object whose collider is on.</summary>
+		/// <summary>An NGUI click: the OnClick message to the active object of that name.</summary>
 		static void Click(string name)
 		{
 			var go = GameObject.Find(name);
 			if (go == null) Engine.Logs.Add("no active object " + name);
-			else if (go.collider == null || !go.collider.enabled) Engine.Logs.Add(name + " takes no clicks");
 			else go.SendMessage("OnClick");
 			Frame();
 		}

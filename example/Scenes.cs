@@ -19,8 +19,8 @@ namespace Example
 			Engine.AddScene("DestroyNumber", NumberScenes.DestroyNumber);
 			Engine.AddScene("OddEven", OddEvenScene.Build);
 			Engine.AddScene("arithmeticOpNGUI", ArithmeticScene.Build);
-			foreach (var name in new[] { "Buttonmgmt", "components" })
-				Engine.AddScene(name, () => Debug.Log("scene " + name + " is not built yet"));
+			Engine.AddScene("Buttonmgmt", LooseScenes.Buttonmgmt);
+			Engine.AddScene("components", LooseScenes.Components);
 		}
 	}
 }

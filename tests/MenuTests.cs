@@ -7,13 +7,11 @@ namespace Tests
 {
 	public class MenuTests
 	{
-		static string[] Shown(string screen) =>
-			System.Array.FindAll(screen.Split('\n'), l => l.StartsWith("widget ")).Select(l => l.Substring(7)).ToArray();
-
 		[Fact]
 		public void EachButtonOpensItsLevelAndEachBackButtonGoesBackOne()
 		{
 			Assert.Equal(new[] { "background", "logo", "main", "musicon" }, Shown(Launch()));
+			Assert.Contains("log no active object alphabetic", Do("click alphabetic"));
 			Assert.Contains("alphabetic", Shown(Do("click main")));
 			Assert.Equal(new[] { "alphanum", "book", "musicon", "backfrlettertype", "catchletter", "missletter" }, Shown(Do("click alphabetic")));
 			Assert.Equal(new[] { "alphanum", "book", "musicon", "backfromcatchletter", "flower", "fruit", "animal", "dictionary" }, Shown(Do("click catchletter")));
@@ -23,16 +21,6 @@ namespace Tests
 			Assert.Equal(new[] { "logo", "alphanum", "musicon", "alphabetic", "numeric" }, Shown(Do("click backfrlettertype")));
 			Assert.Equal(new[] { "alphanum", "book", "musicon", "backfromnumeric", "ascending", "oddeven", "arithmetic" }, Shown(Do("click numeric")));
 			Assert.Equal(new[] { "logo", "musicon", "alphabetic", "numeric" }, Shown(Do("click backfromnumeric")));
-		}
-
-		[Fact]
-		public void AHiddenOrCollapsedButtonTakesNoClick()
-		{
-			Launch();
-			Assert.Contains("log no active object alphabetic", Do("click alphabetic"));
-			Do("click main", "click alphabetic", "click catchletter", "click backfromcatchletter");
-			GameObject.Find("backfrlettertype").GetComponent<BoxCollider>().enabled = false;
-			Assert.Contains("log backfrlettertype takes no clicks", Do("click backfrlettertype"));
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
 // Drives the game as the example does: a fresh launch at a scene, then the example's commands.
+using System.Linq;
 using Example;
 using UnityEngine;
 using Xunit;
@@ -54,6 +55,10 @@ namespace Tests
 			foreach (var c in commands) screen = Host.Run(c);
 			return screen;
 		}
+
+		/// <summary>The NGUI widgets a screen print shows.</summary>
+		public static string[] Shown(string screen) =>
+			System.Array.FindAll(screen.Split('\n'), l => l.StartsWith("widget ")).Select(l => l.Substring(7)).ToArray();
 
 		/// <summary>What a game's home button does: Application.LoadLevel(0).</summary>
 		public static string Home()
