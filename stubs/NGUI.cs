@@ -79,13 +79,8 @@ public class InvGameItem
 		Broken, Cursed, Damaged, Worn, Sturdy, Polished, Improved, Crafted, Superior, Enchanted, Epic, Legendary,
 	}
 
-	public InvGameItem(int id, InvBaseItem bi)
-	{
-		this.id = id;
-		baseItem = bi;
-	}
+	public InvGameItem(int id, InvBaseItem bi) => baseItem = bi;
 
-	public int id { get; }
 	public InvBaseItem baseItem { get; }
 	public Quality quality = Quality.Sturdy;
 	public int itemLevel = 1;

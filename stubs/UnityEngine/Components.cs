@@ -18,7 +18,6 @@ namespace UnityEngine
 	{
 		public Vector3 velocity;
 		public bool useGravity = true;
-		public bool isKinematic;
 	}
 
 	public class Collision
@@ -27,7 +26,6 @@ namespace UnityEngine
 
 		public Collider collider { get; }
 		public GameObject gameObject => collider.gameObject;
-		public Transform transform => collider.transform;
 	}
 
 	public class Renderer : Component
@@ -89,10 +87,10 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public float volume = 1;
-		public bool isPlaying { get; private set; }
 
-		public void Play() => isPlaying = true;
-		public void Stop() => isPlaying = false;
+		/// <summary>No sound here; playing and stopping change nothing the game reads.</summary>
+		public void Play() { }
+		public void Stop() { }
 	}
 
 	/// <summary>One fixed view: world (0,0) at the centre of the 1024x768 screen, 40 pixels a unit, y up.</summary>

@@ -333,7 +333,6 @@ namespace UnityEngine
 		{
 			foreach (var body in Active().SelectMany(o => o.components.OfType<Rigidbody>()).ToList())
 			{
-				if (body.isKinematic) continue;
 				if (body.useGravity) body.velocity += new Vector3(0, -9.81f, 0) * dt;
 				body.transform.position += body.velocity * dt;
 			}

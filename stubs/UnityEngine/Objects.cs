@@ -25,7 +25,6 @@ namespace UnityEngine
 		public override int GetHashCode() => RuntimeHelpers.GetHashCode(this);
 		public override string ToString() => name;
 
-		public static Object Instantiate(Object original) => Engine.Copy((GameObject)original, null, null);
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Engine.Copy((GameObject)original, position, rotation);
 
 		/// <summary>Takes effect at the end of the frame; null is ignored.</summary>
@@ -137,8 +136,6 @@ namespace UnityEngine
 
 		public GameObject gameObject => owner;
 		public Transform transform => owner.transform;
-		public string tag { get => owner.tag; set => owner.tag = value; }
-		public override string name { get => owner?.name; set => owner.name = value; }
 
 		public T GetComponent<T>() where T : Component => owner.GetComponent<T>();
 		public T GetComponentInChildren<T>() where T : Component => owner.GetComponentInChildren<T>();
@@ -146,7 +143,6 @@ namespace UnityEngine
 		public Rigidbody rigidbody => owner.rigidbody;
 		public Collider collider => owner.collider;
 		public GUIText guiText => owner.guiText;
-		public void SendMessage(string methodName, object value = null) => owner.SendMessage(methodName, value);
 	}
 
 	public class Behaviour : Component

@@ -207,7 +207,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider { get; internal set; }
-		public Transform transform => collider?.transform;
 	}
 
 	public struct Touch { }
