@@ -44,6 +44,14 @@ namespace Example
 			return button;
 		}
 
+		/// <summary>A parent that moves its buttons in with a tween, still until a script starts it.</summary>
+		public static GameObject Group<T>(string name, Transform parent, bool active = true) where T : UITweener, new()
+		{
+			var go = Obj(name, parent, active);
+			go.AddComponent<T>().enabled = false;
+			return go;
+		}
+
 		public static GameObject Audio(string name)
 		{
 			var go = Obj(name);

@@ -13,21 +13,21 @@ namespace Example
 			var m = Script<Buttonmgmt>(Obj("Buttonmgmt"));
 			var ui = Obj("UI Root").transform;
 			m.mainbutton = MenuButton("mainbutton", ui, true);
-			m.let = MenuButton("let", (m.alph = Group("alph", ui)).transform);
-			m.num = MenuButton("num", (m.cls = Group("cls", ui)).transform);
-			m.cl = MenuButton("cl", (m.catchlettr = Group("catchlettr", ui)).transform);
-			m.ml = MenuButton("ml", (m.misslettr = Group("misslettr", ui)).transform);
+			m.let = MenuButton("let", (m.alph = Group<TweenTransform>("alph", ui)).transform);
+			m.num = MenuButton("num", (m.cls = Group<TweenTransform>("cls", ui)).transform);
+			m.cl = MenuButton("cl", (m.catchlettr = Group<TweenTransform>("catchlettr", ui)).transform);
+			m.ml = MenuButton("ml", (m.misslettr = Group<TweenTransform>("misslettr", ui)).transform);
 			m.asc = MenuButton("asc", ui);
 			m.oddeve = MenuButton("oddeve", ui);
 			m.arith = MenuButton("arith", ui);
-			m.catchflower = MenuButton("catchflower", (m.catflower = Group("catflower", ui)).transform, false);
-			m.catchfruit = MenuButton("catchfruit", (m.catfruit = Group("catfruit", ui)).transform, false);
-			m.catchanimal = MenuButton("catchanimal", (m.catanimal = Group("catanimal", ui)).transform, false);
-			m.catchdisctionary = MenuButton("catchdisctionary", (m.catdisc = Group("catdisc", ui)).transform, false);
-			m.missflower = MenuButton("missflower", (m.misflower = Group("misflower", ui)).transform, false);
-			m.missfruit = MenuButton("missfruit", (m.misfruit = Group("misfruit", ui)).transform, false);
-			m.missanim = MenuButton("missanim", (m.misani = Group("misani", ui)).transform, false);
-			m.missdisc = MenuButton("missdisc", (m.misdisc = Group("misdisc", ui)).transform, false);
+			m.catchflower = MenuButton("catchflower", (m.catflower = Group<TweenTransform>("catflower", ui)).transform, false);
+			m.catchfruit = MenuButton("catchfruit", (m.catfruit = Group<TweenTransform>("catfruit", ui)).transform, false);
+			m.catchanimal = MenuButton("catchanimal", (m.catanimal = Group<TweenTransform>("catanimal", ui)).transform, false);
+			m.catchdisctionary = MenuButton("catchdisctionary", (m.catdisc = Group<TweenTransform>("catdisc", ui)).transform, false);
+			m.missflower = MenuButton("missflower", (m.misflower = Group<TweenTransform>("misflower", ui)).transform, false);
+			m.missfruit = MenuButton("missfruit", (m.misfruit = Group<TweenTransform>("misfruit", ui)).transform, false);
+			m.missanim = MenuButton("missanim", (m.misani = Group<TweenTransform>("misani", ui)).transform, false);
+			m.missdisc = MenuButton("missdisc", (m.misdisc = Group<TweenTransform>("misdisc", ui)).transform, false);
 			m.mainbutton.transform.GetChild(0).GetComponent<UISprite>().enabled = true;
 		}
 
@@ -39,13 +39,6 @@ namespace Example
 			button.gameObject.AddComponent<TweenTransform>().enabled = false;
 			button.transform.GetChild(0).GetComponent<UISprite>().enabled = false;
 			return button;
-		}
-
-		static GameObject Group(string name, Transform parent)
-		{
-			var go = Obj(name, parent);
-			go.AddComponent<TweenTransform>().enabled = false;
-			return go;
 		}
 
 		public static void Components()

@@ -22,31 +22,23 @@ namespace Example
 			m.backfromcatchletter = Button<UIButton>("backfromcatchletter", ui, false);
 			m.backfrommissingletter = Button<UIButton>("backfrommissingletter", ui, false);
 			m.backfromnumeric = Button<UIButton>("backfromnumeric", ui, false);
-			m.backfrlettertype = Button<UIButton>("backfrlettertype", (m.g_backfrlettertype = Group("g_backfrlettertype", ui)).transform, false);
-			m.alphabetic = Button<UIImageButton>("alphabetic", (m.g_alphabetic = Group("g_alphabetic", ui)).transform, false);
-			m.numeric = Button<UIImageButton>("numeric", (m.g_numeric = Group("g_numeric", ui)).transform, false);
-			m.catchletter = Button<UIImageButton>("catchletter", (m.g_catchletter = Group("g_catchletter", ui)).transform, false);
-			m.missletter = Button<UIImageButton>("missletter", (m.g_missletter = Group("g_missletter", ui)).transform, false);
-			m.flower = Button<UIImageButton>("flower", (m.g_flower = Group("g_flower", ui)).transform, false);
-			m.fruit = Button<UIImageButton>("fruit", (m.g_fruit = Group("g_fruit", ui)).transform, false);
-			m.animal = Button<UIImageButton>("animal", (m.g_animal = Group("g_animal", ui)).transform, false);
-			m.dictionary = Button<UIImageButton>("dictionary", (m.g_dictionary = Group("g_dictionary", ui)).transform, false);
-			m.missflower = Button<UIImageButton>("missflower", (m.g_missflower = Group("g_missflower", ui, false)).transform, false);
-			m.missfruit = Button<UIImageButton>("missfruit", (m.g_missfuit = Group("g_missfuit", ui, false)).transform, false);
-			m.missanimal = Button<UIImageButton>("missanimal", (m.g_missanimal = Group("g_missanimal", ui, false)).transform, false);
-			m.ascending = Button<UIImageButton>("ascending", (m.g_ascending = Group("g_ascending", ui)).transform, false);
-			m.oddeven = Button<UIImageButton>("oddeven", (m.g_oddeven = Group("g_oddeven", ui)).transform, false);
-			m.arithmetic = Button<UIImageButton>("arithmetic", (m.g_arithmetic = Group("g_arithmetic", ui)).transform, false);
+			m.backfrlettertype = Button<UIButton>("backfrlettertype", (m.g_backfrlettertype = Group<TweenScale>("g_backfrlettertype", ui)).transform, false);
+			m.alphabetic = Button<UIImageButton>("alphabetic", (m.g_alphabetic = Group<TweenScale>("g_alphabetic", ui)).transform, false);
+			m.numeric = Button<UIImageButton>("numeric", (m.g_numeric = Group<TweenScale>("g_numeric", ui)).transform, false);
+			m.catchletter = Button<UIImageButton>("catchletter", (m.g_catchletter = Group<TweenScale>("g_catchletter", ui)).transform, false);
+			m.missletter = Button<UIImageButton>("missletter", (m.g_missletter = Group<TweenScale>("g_missletter", ui)).transform, false);
+			m.flower = Button<UIImageButton>("flower", (m.g_flower = Group<TweenScale>("g_flower", ui)).transform, false);
+			m.fruit = Button<UIImageButton>("fruit", (m.g_fruit = Group<TweenScale>("g_fruit", ui)).transform, false);
+			m.animal = Button<UIImageButton>("animal", (m.g_animal = Group<TweenScale>("g_animal", ui)).transform, false);
+			m.dictionary = Button<UIImageButton>("dictionary", (m.g_dictionary = Group<TweenScale>("g_dictionary", ui)).transform, false);
+			m.missflower = Button<UIImageButton>("missflower", (m.g_missflower = Group<TweenScale>("g_missflower", ui, false)).transform, false);
+			m.missfruit = Button<UIImageButton>("missfruit", (m.g_missfuit = Group<TweenScale>("g_missfuit", ui, false)).transform, false);
+			m.missanimal = Button<UIImageButton>("missanimal", (m.g_missanimal = Group<TweenScale>("g_missanimal", ui, false)).transform, false);
+			m.ascending = Button<UIImageButton>("ascending", (m.g_ascending = Group<TweenScale>("g_ascending", ui)).transform, false);
+			m.oddeven = Button<UIImageButton>("oddeven", (m.g_oddeven = Group<TweenScale>("g_oddeven", ui)).transform, false);
+			m.arithmetic = Button<UIImageButton>("arithmetic", (m.g_arithmetic = Group<TweenScale>("g_arithmetic", ui)).transform, false);
 			m.musics = Audio("musics");
 			m.musics.audio.Play();
-		}
-
-		/// <summary>A parent that scales its buttons in with a TweenScale, still until GameMode starts it.</summary>
-		static GameObject Group(string name, Transform parent, bool active = true)
-		{
-			var go = Obj(name, parent, active);
-			go.AddComponent<TweenScale>().enabled = false;
-			return go;
 		}
 	}
 }
