@@ -16,6 +16,7 @@ public class UIINtegration : MonoBehaviour
 		mode = "PLAY";
 		ispause = false;
 		score = 0;
+		Time.timeScale = 1;
 	}
 
 	void OnGUI()

@@ -94,5 +94,16 @@ namespace Tests
 			Assert.InRange(SkyBlue.position.y, -4.6f, -4.39f);
 			Assert.Equal(-6.5f, Yellow.position.y);
 		}
+
+		[Fact]
+		public void BallsMoveAfterGoingHomeFromAPausedLetterGame()
+		{
+			Launch();
+			Do("click main", "click alphabetic", "click catchletter", "click fruit", "wait 1", "tap 60 100", "tap 300 400");
+			Do("click backfromcatchletter", "click backfrlettertype", "click numeric", "click oddeven", "wait 0.1");
+			var start = GameObject.Find("ball3").transform.position;
+			Do("wait 1");
+			Assert.NotEqual(start, GameObject.Find("ball3").transform.position);
+		}
 	}
 }
