@@ -13,11 +13,12 @@ namespace Example
 		static bool loadedLast;
 		static float mouseX, mouseY;
 
-		/// <summary>Loads the scene (the menu when null), runs its first frame and gives the screen.</summary>
+		/// <summary>Loads the scene (the menu when null), with the mouse at the top left, runs its first frame and gives the screen.</summary>
 		public static string Start(string scene)
 		{
 			Scenes.Register();
 			Engine.Logs.Clear();
+			Engine.SetMouse(mouseX = 0, mouseY = 0, false, false);
 			Engine.Load(scene ?? "menu");
 			Frame();
 			return Screen();

@@ -20,19 +20,19 @@ namespace Example
 			m.asc = MenuButton("asc", ui);
 			m.oddeve = MenuButton("oddeve", ui);
 			m.arith = MenuButton("arith", ui);
-			m.catchflower = MenuButton("catchflower", (m.catflower = Group<TweenTransform>("catflower", ui)).transform, false);
-			m.catchfruit = MenuButton("catchfruit", (m.catfruit = Group<TweenTransform>("catfruit", ui)).transform, false);
-			m.catchanimal = MenuButton("catchanimal", (m.catanimal = Group<TweenTransform>("catanimal", ui)).transform, false);
-			m.catchdisctionary = MenuButton("catchdisctionary", (m.catdisc = Group<TweenTransform>("catdisc", ui)).transform, false);
-			m.missflower = MenuButton("missflower", (m.misflower = Group<TweenTransform>("misflower", ui)).transform, false);
-			m.missfruit = MenuButton("missfruit", (m.misfruit = Group<TweenTransform>("misfruit", ui)).transform, false);
-			m.missanim = MenuButton("missanim", (m.misani = Group<TweenTransform>("misani", ui)).transform, false);
-			m.missdisc = MenuButton("missdisc", (m.misdisc = Group<TweenTransform>("misdisc", ui)).transform, false);
+			m.catchflower = MenuButton("catchflower", (m.catflower = Group<TweenTransform>("catflower", ui)).transform);
+			m.catchfruit = MenuButton("catchfruit", (m.catfruit = Group<TweenTransform>("catfruit", ui)).transform);
+			m.catchanimal = MenuButton("catchanimal", (m.catanimal = Group<TweenTransform>("catanimal", ui)).transform);
+			m.catchdisctionary = MenuButton("catchdisctionary", (m.catdisc = Group<TweenTransform>("catdisc", ui)).transform);
+			m.missflower = MenuButton("missflower", (m.misflower = Group<TweenTransform>("misflower", ui)).transform);
+			m.missfruit = MenuButton("missfruit", (m.misfruit = Group<TweenTransform>("misfruit", ui)).transform);
+			m.missanim = MenuButton("missanim", (m.misani = Group<TweenTransform>("misani", ui)).transform);
+			m.missdisc = MenuButton("missdisc", (m.misdisc = Group<TweenTransform>("misdisc", ui)).transform);
 			m.mainbutton.transform.GetChild(0).GetComponent<UISprite>().enabled = true;
 		}
 
 		/// <summary>A closed menu's button: its sprite off, its collider (the script's open flag) as given, its tween still.</summary>
-		static UIImageButton MenuButton(string name, Transform parent, bool collider = true)
+		static UIImageButton MenuButton(string name, Transform parent, bool collider = false)
 		{
 			var button = Button<UIImageButton>(name, parent);
 			button.GetComponent<BoxCollider>().enabled = collider;

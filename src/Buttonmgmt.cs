@@ -25,18 +25,20 @@ public class Buttonmgmt : MonoBehaviour {
 	}
                  /// <summary>
                  /// Main button toggle. An enabled collider on cl means the letter submenu is open,
-                 /// so the first branch collapses it.
+                 /// so the else branch collapses it.
                  /// </summary>
                  void TypeEnab(GameObject g)
                  {
 
-                     // Shows the letter and number buttons again before tweening the subgroups
-                     // back, so the top level stays visible after collapsing.
-                     if (cl.GetComponent<BoxCollider>().enabled )
+                     // Shows the letter and number buttons again, clickable, before tweening the
+                     // subgroups back, so the top level stays visible after collapsing.
+                     if (!cl.GetComponent<BoxCollider>().enabled )
                      {
 
                          let.transform.GetChild(0).GetComponent<UISprite>().enabled = true;
                          num.transform.GetChild(0).GetComponent<UISprite>().enabled = true;
+                         let.GetComponent<BoxCollider>().enabled = true;
+                         num.GetComponent<BoxCollider>().enabled = true;
                          UITweener anim;
                          // UITweener.Begin restarts a TweenTransform on the given object with a
                          // one-second duration; anim is reassigned and never read.
@@ -54,10 +56,11 @@ public class Buttonmgmt : MonoBehaviour {
                         
                          UITweener anim;
                          anim = UITweener.Begin<TweenTransform>(alph,1f);
-                         anim = UITweener.Begin<TweenTransform>(alph,1f);
-                         // Enabling cl's collider here makes the next main-button press take the
-                         // collapse branch.
-                         cl.GetComponent<BoxCollider>().enabled = true;
+                         anim = UITweener.Begin<TweenTransform>(cls,1f);
+                         // Disabling cl's collider here makes the next main-button press take the
+                         // first branch, and leaves the hidden letter buttons unclickable.
+                         cl.GetComponent<BoxCollider>().enabled = false;
+                         ml.GetComponent<BoxCollider>().enabled = false;
                          // Disabling let and num colliders stops their handlers firing while the
                          // menu is collapsed.
                          let.GetComponent<BoxCollider>().enabled = false;
@@ -89,7 +92,7 @@ public class Buttonmgmt : MonoBehaviour {
                  /// </summary>
                  void letterGameEnab(GameObject g1)
                  {
-                     if (cl.GetComponent<BoxCollider>().enabled )
+                     if (!cl.GetComponent<BoxCollider>().enabled )
                      {
                        
                          UITweener anim;
@@ -99,19 +102,19 @@ public class Buttonmgmt : MonoBehaviour {
                          ml.transform.GetChild(0).GetComponent<UISprite>().enabled = true;
                          cl.GetComponent<TweenTransform>().enabled = true;
                          ml.GetComponent<TweenTransform>().enabled = true;
-                         // Disabling cl here also flips the state TypeEnab reads on the next
+                         // Enabling cl here also flips the state TypeEnab reads on the next
                          // main-button press.
-                         cl.GetComponent<BoxCollider>().enabled = false;
-                         ml.GetComponent<BoxCollider>().enabled = false;
+                         cl.GetComponent<BoxCollider>().enabled = true;
+                         ml.GetComponent<BoxCollider>().enabled = true;
                        
                      }
                      else
                      {
                         
-                         // Re-enabling the catch/miss colliders marks the letter submenu as closed
+                         // Disabling the catch/miss colliders marks the letter submenu as closed
                          // for both handlers.
-                         cl.GetComponent<BoxCollider>().enabled = true;
-                         ml.GetComponent<BoxCollider>().enabled = true;
+                         cl.GetComponent<BoxCollider>().enabled = false;
+                         ml.GetComponent<BoxCollider>().enabled = false;
                          cl.transform.GetChild(0).GetComponent<UISprite>().enabled =false;
                          ml.transform.GetChild(0).GetComponent<UISprite>().enabled =false;
 

@@ -296,8 +296,8 @@ public class GameMode : MonoBehaviour
 
 	/// <summary>
 	/// This is the restore path used by Start when "modeno" is 2. Unlike the click path, it also
-	/// hides the logo and main button and shows alphanum and book, because the title screen is
-	/// still showing when Start runs. It does not call UITweener.Begin.
+	/// hides the logo, background and main button and shows alphanum and book, because the title
+	/// screen is still showing when Start runs. It does not call UITweener.Begin.
 	/// </summary>
 	private void missLetterEnabs()
 	{
@@ -313,6 +313,7 @@ public class GameMode : MonoBehaviour
 		this.g_missflower.GetComponent<TweenScale>().enabled = true;
 		this.g_missanimal.GetComponent<TweenScale>().enabled = true;
 		this.logo.gameObject.SetActive(false);
+		this.background.gameObject.SetActive(false);
 		this.main.gameObject.SetActive(false);
 		this.alphanum.gameObject.SetActive(true);
 		this.book.gameObject.SetActive(true);
@@ -379,6 +380,7 @@ public class GameMode : MonoBehaviour
 		this.catchletter.GetComponent<BoxCollider>().enabled = false;
 		this.missletter.GetComponent<BoxCollider>().enabled = false;
 		this.logo.gameObject.SetActive(false);
+		this.background.gameObject.SetActive(false);
 		this.main.gameObject.SetActive(false);
 		this.alphanum.gameObject.SetActive(true);
 		this.book.gameObject.SetActive(true);
@@ -441,6 +443,8 @@ public class GameMode : MonoBehaviour
 		UITweener.Begin<TweenScale>(this.g_arithmetic, 1f);
 		UITweener.Begin<TweenScale>(this.g_oddeven, 1f);
 		UITweener.Begin<TweenScale>(this.g_ascending, 1f);
+		this.alphanum.gameObject.SetActive(true);
+		this.background.gameObject.SetActive(false);
 		PlayerPrefs.SetInt("modeno", 3);
 	}
 

@@ -9,8 +9,8 @@ public class MouseMove : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// While the button is held the object is pushed 2 units back inside -5..6 before adding
-		// mousePosition.z, which is 0 for mouse input.
+		// While the button is held the object is pushed 2 units back inside -5..6 before following
+		// the mouse's vertical movement.
 		if(Input.GetMouseButton(0))
 		{  
 			if(gameObject.transform.position.y < -5.0f)
@@ -21,7 +21,7 @@ public class MouseMove : MonoBehaviour {
 			{
 				gameObject.transform.position = new Vector3(transform.position.x,transform.position.y - 2.0f,transform.position.z);
 			}
-			gameObject.transform.position = new Vector3(transform.position.x,transform.position.y+Input.mousePosition.z,transform.position.z);
+			gameObject.transform.position = new Vector3(transform.position.x,transform.position.y+Input.GetAxis("Mouse Y"),transform.position.z);
 		}
 	}
 }

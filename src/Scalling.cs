@@ -34,7 +34,7 @@ public class Scalling : MonoBehaviour {
 		// With width 800, the call that reaches 810 wraps it to 0.
 		if (LEFT> (float)Screen.width)
 			LEFT=0;
-		myGUITexture.border     = new RectOffset (0, 0, 0, LEFT);   // sets the border left, right, top, bottom.
+		myGUITexture.border     = new RectOffset (LEFT, 0, 0, 0);   // sets the border left, right, top, bottom.
 	}
 	//*************************************************************
 }

@@ -29,6 +29,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void OnlyTheShownButtonsTakeClicksAndTheMainButtonTweensBothGroups()
+		{
+			Launch("Buttonmgmt");
+			bool Clickable(string name) => GameObject.Find(name).GetComponent<BoxCollider>().enabled;
+			Do("click mainbutton", "click let");
+			Assert.True(Clickable("cl") && Clickable("ml"));
+			foreach (var group in new[] { "alph", "cls" }) GameObject.Find(group).GetComponent<TweenTransform>().enabled = false; // their tweens have ended
+			Do("click mainbutton");
+			Assert.True(GameObject.Find("alph").GetComponent<TweenTransform>().enabled && GameObject.Find("cls").GetComponent<TweenTransform>().enabled);
+			Assert.False(Clickable("cl") || Clickable("ml") || Clickable("let") || Clickable("num"));
+			Do("click mainbutton");
+			Assert.True(Clickable("let") && Clickable("num"));
+		}
+
+		[Fact]
 		public void TheMeshIsStretchedAlongTheAxisItsAngleTilts()
 		{
 			var screen = Launch("components");
@@ -48,6 +63,7 @@ namespace Tests
 			Assert.Contains("object cubeAccele2 592,204", screen);
 			Assert.Contains("object mouseMove 752,704", screen);
 			Assert.Contains("object mouseMove 752,544", Do("hold 500 300 1"));
+			Assert.Contains("object mouseMove 752,464", Do("hold 500 280 0.1"));
 		}
 
 		[Fact]

@@ -26,6 +26,7 @@ namespace UnityEngine
 		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
 		internal static string pendingLoad;
 		internal static Vector3 mouse, acceleration;
+		internal static float mouseMoved;
 		internal static bool mouseDown, mouseHeld, guiUsed;
 		static int frame;
 
@@ -95,6 +96,7 @@ namespace UnityEngine
 		/// <summary>Mouse at screen pixel x,y (origin top left): pressed on this frame, held down.</summary>
 		public static void SetMouse(float x, float y, bool down, bool held)
 		{
+			mouseMoved = mouse.y - y;
 			mouse = new Vector3(x, y, 0);
 			mouseDown = down;
 			mouseHeld = held;

@@ -19,6 +19,8 @@ namespace UnityEngine
 		/// <summary>Screen pixels, origin bottom left.</summary>
 		public static Vector3 mousePosition => new Vector3(Engine.mouse.x, Screen.height - Engine.mouse.y, 0);
 		public static Vector3 acceleration => Engine.acceleration;
+		/// <summary>"Mouse Y": the pixels the mouse moved up since the last frame, times the default sensitivity 0.1.</summary>
+		public static float GetAxis(string axisName) => axisName == "Mouse Y" ? Engine.mouseMoved * 0.1f : throw new ArgumentException("no axis " + axisName);
 		public static bool GetMouseButton(int button) => button == 0 && Engine.mouseHeld;
 		public static bool GetMouseButtonDown(int button) => button == 0 && Engine.mouseDown;
 		public static bool GetKey(KeyCode key) => Engine.keys.Contains(key);
