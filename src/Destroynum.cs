@@ -171,9 +171,9 @@ IEnumerator Load(int no){
 		{
 			i = 0;
 			while (i < level) {
-				// Random.Range with ints excludes its upper bound and starts at index 1, so the
-				// first entry of the pool is never picked directly.
-				no1 [i] = availEn [Random.Range (1, availEn.Count)];
+				// Random.Range with ints excludes its upper bound, so any entry of the pool can be
+				// picked.
+				no1 [i] = availEn [Random.Range (0, availEn.Count)];
 				int temp = no1 [i];
 				
 				
@@ -186,10 +186,8 @@ IEnumerator Load(int no){
 					GameObject.Find ("Level" + level + "(Clone)/g" + n).GetComponent<TextMesh> ().text = no1 [i].ToString ();
 				}
 				t [i] = no1 [i].ToString ();
-				// Remove drops the value that was picked; the following assignment then overwrites
-				// slot i with its neighbour, so the pool can end up holding a number twice.
+				// Remove drops the value that was picked, so no number is dealt twice.
 				availEn.Remove (temp);
-				availEn [i] = availEn [i + 1];
 
 				i++;
 			}
@@ -202,14 +200,13 @@ IEnumerator Load(int no){
 				clickcount = 0;
 				
 				
-				no1[i] = availEn[Random.Range(1,availEn.Count)];
+				no1[i] = availEn[Random.Range(0,availEn.Count)];
 				n = i+1;
 				
 				GameObject.Find("Level10(Clone)/g"+n).GetComponent<TextMesh>().text = no1[i].ToString();
 				int temp = no1[i];
 				
 				availEn.Remove(temp);
-				availEn[i] = availEn[i+1];
 				
 				i++;
 			}
@@ -542,10 +539,9 @@ lableprintstyle. fontSize = ((int)(Mathf.Abs(Screen.width*1.5f)));
 					availEn.Clear();
 					availEn = new System.Collections.Generic.List<int>();
 					cl.audio.Play();
-					// The clone is destroyed by the current level's name before level increments.
-					// From level 11 on, the clone is named Level10(Clone), so this name finds
-					// nothing.
-					Destroy(GameObject.Find("Level" + level +"(Clone)"));
+					// The clone is destroyed by the current level's name before level increments;
+					// from level 10 on, the clone is named Level10(Clone).
+					Destroy(GameObject.Find("Level" + (level < 10 ? level : 10) +"(Clone)"));
 					level++;
 					if(level <= 5)
 					{
@@ -689,8 +685,7 @@ lableprintstyle. fontSize = ((int)(Mathf.Abs(Screen.width*1.5f)));
 					t1 = 35;
 					 
 					}
-					// Here level 15 also gets 45 s, while the next-level buttons give it 35 s.
-					if(level >= 15)
+					if(level > 15)
 					{
 					 t1 = 45;
 					}

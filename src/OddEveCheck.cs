@@ -38,16 +38,14 @@ public class OddEveCheck : MonoBehaviour {
 				// Each ball must carry a TextMesh child with an integer, otherwise int.Parse
 				// throws.
 				int no=int.Parse(col.gameObject.GetComponentInChildren<TextMesh>().text);
-				// Only odd balls count; for a negative number % 2 gives -1, which does not match
-				// this test.
-				if(no%2==1) {
+				// Only odd balls count; for a negative odd number % 2 gives -1.
+				if(no%2!=0) {
 					FailSound.audio.Stop();
 					// Stops the ball moving once it is caught.
 					col.gameObject.GetComponent<MoveObj1>().enabled=false;
 					OddEvenMatch.score+=100;
-					UIINtegration.score=0;
 					foreach(Transform t1 in gameObject.transform) {
-						if(int.Parse(t1.gameObject.GetComponentInChildren<TextMesh>().text)%2==1) {
+						if(int.Parse(t1.gameObject.GetComponentInChildren<TextMesh>().text)%2!=0) {
 							cnt1++;
 							UIINtegration.score+=100;
 							SuccessSound.audio.Play();
@@ -56,8 +54,9 @@ public class OddEveCheck : MonoBehaviour {
 							OddEvenMatch.score-=100;
 						}
 					}
+					UIINtegration.score=0;
 					foreach(Transform t1 in gameObject.transform) {
-						if(int.Parse(t1.gameObject.GetComponentInChildren<TextMesh>().text)%2==1) {
+						if(int.Parse(t1.gameObject.GetComponentInChildren<TextMesh>().text)%2!=0) {
 							UIINtegration.score+=100;
 							SuccessSound.audio.Play();
 						} else {

@@ -89,9 +89,7 @@ public class OddEvenMatch : MonoBehaviour
                     foreach (Transform  b in GameObject.Find("Yellow").transform)
                    {
 
-                        // A negative odd value gives -1 here, so negative odd tiles in "Yellow"
-                        // score nothing.
-                        if (int.Parse(b.gameObject.GetComponentInChildren<TextMesh>().text) % 2 == 1)
+                        if (int.Parse(b.gameObject.GetComponentInChildren<TextMesh>().text) % 2 != 0)
                         {
                             UIINtegration.score += 100;
                         }

@@ -509,10 +509,10 @@ public class UIManage : MonoBehaviour
 	{
 		Debug.Log ("Main Enable Call");
 		main.gameObject.SetActive(true);
-		isAdd=true;
-		isSub=true;
-		isMul=true;
-		isdiv=true;
+		isAdd=op.Contains(0);
+		isSub=op.Contains(1);
+		isMul=op.Contains(2);
+		isdiv=op.Contains(3);
 		playScr.gameObject.SetActive(false);
 	}
 	/// <summary>
@@ -585,8 +585,8 @@ public class UIManage : MonoBehaviour
 				add.gameObject.GetComponent<UIToggle>().value=true;
 			} else {
 				isAdd=false;
-				op.Remove (0);
-				add.gameObject.GetComponent<UIToggle>().value=true;
+				op.RemoveAll (code => code==0);
+				add.gameObject.GetComponent<UIToggle>().value=false;
 			}
 		} else {
 			isAdd=true;

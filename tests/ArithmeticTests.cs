@@ -74,6 +74,12 @@ namespace Tests
 			Do("click homebtn", "click mul", "click playBtn");
 			signs = Enumerable.Range(0, 30).Select(_ => { var op = Label("Operation"); Do("click skip"); return op; }).ToList();
 			Assert.Equal(new[] { "+", "X" }, signs.Distinct().OrderBy(s => s));
+			Do("click homebtn", "click add", "click playBtn");
+			signs = Enumerable.Range(0, 20).Select(_ => { var op = Label("Operation"); Do("click skip"); return op; }).ToList();
+			Assert.All(signs, s => Assert.Equal("X", s));
+			Do("click backbtn", "click substr", "click playBtn");
+			signs = Enumerable.Range(0, 30).Select(_ => { var op = Label("Operation"); Do("click skip"); return op; }).ToList();
+			Assert.Equal(new[] { "-", "X" }, signs.Distinct().OrderBy(s => s));
 		}
 
 		[Fact]

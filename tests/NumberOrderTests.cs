@@ -43,6 +43,7 @@ namespace Tests
 			{
 				Assert.Equal(level, Tiles().Length);
 				Assert.All(Tiles(), t => Assert.InRange(t.number, 1, level * 10));
+				Assert.Equal(level, Tiles().Select(t => t.number).Distinct().Count());
 				Assert.Equal(level <= 5 ? 15 : 25, Game.t1, 0.5f);
 				var tile = Tiles().OrderBy(t => t.number).First().tile;
 				Assert.Contains("\"right\"", Tap(tile));
@@ -53,6 +54,32 @@ namespace Tests
 				Assert.Contains("label 310,225,450,100 \"\"", dialog);
 				Do("tap 380 440", "wait 0.3");
 			}
+		}
+
+		[Fact]
+		public void EveryNumberOfTheRangeCanBeDealt()
+		{
+			Ascending();
+			var dealt = Enumerable.Range(0, 40).Select(_ =>
+			{
+				int number = Tiles().Single().number;
+				Do("tap 940 690", "tap 810 480", "wait 0.3");
+				return number;
+			}).ToList();
+			Assert.Equal(Enumerable.Range(1, 10), dealt.Distinct().OrderBy(n => n));
+		}
+
+		[Fact]
+		public void AfterLevelTenEachNewBoardReplacesTheLast()
+		{
+			Ascending();
+			for (int level = 1; level <= 11; level++)
+			{
+				ClearBoard();
+				Do("tap 380 440", "wait 0.3");
+			}
+			Assert.Equal(10, Tiles().Length);
+			Assert.Single(Engine.Active(), o => o.name == "Level10(Clone)");
 		}
 
 		[Fact]

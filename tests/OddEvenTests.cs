@@ -43,16 +43,17 @@ namespace Tests
 		public void OddBallsInTheOddBasketScoreAndThreeMoreThanEvenOnesCompleteTheLevel()
 		{
 			OddEven();
+			GameObject.Find("ball5").GetComponentInChildren<TextMesh>().text = "-5";
 			var screen = Catch(Yellow, 3);
 			Assert.Equal(Yellow, GameObject.Find("ball3").transform.parent);
 			Assert.False(Yellow.GetChild(0).GetComponent<MoveObj1>().enabled);
-			Assert.True(UIINtegration.score > 0);
-			Assert.Contains($"label 800,20,200,60 \"Score {UIINtegration.score}\"", screen);
-			int score = UIINtegration.score;
+			Assert.Contains("label 800,20,200,60 \"Score 100\"", screen);
 			Catch(Yellow, 8);
 			Assert.Equal(2, Yellow.childCount);
-			Assert.Equal(score, UIINtegration.score);
+			Assert.Equal(100, UIINtegration.score);
 			Catch(Yellow, 5);
+			Assert.False(GameObject.Find("ball5").GetComponent<MoveObj1>().enabled);
+			Assert.Equal(100, UIINtegration.score);
 			Catch(Yellow, 7);
 			Assert.Equal("PLAY", UIINtegration.mode);
 			screen = Catch(Yellow, 9);
