@@ -67,6 +67,7 @@ namespace Example
 		{
 			var popup = Obj("ScoreObj");
 			popup.AddComponent<TextMesh>().font = new Font();
+			popup.AddComponent<MeshRenderer>();
 			Engine.AddAsset("ScoreObj", Engine.Prefab(popup));
 		}
 	}

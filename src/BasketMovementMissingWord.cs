@@ -20,9 +20,7 @@ public class BasketMovementMissingWord : MonoBehaviour {
 					}
 					if (gameObject.transform.position.x == -5.260f)
 				  	{
-						// This resets y to 1.06, not the 1.75 used by normal moves, so the basket
-						// drops when this branch fires.
-						gameObject.transform.position = new Vector3 (-5.2595f,1.06f,-3.84f);
+						gameObject.transform.position = new Vector3 (-5.2595f,1.75f,-3.84f);
 					}
 			}
 	  		if(GUI.RepeatButton(ScaleRect_C.scaledRect(855.0f , 600.0f, 160.0f, 160.0f),"",rightstyle))
@@ -34,7 +32,7 @@ public class BasketMovementMissingWord : MonoBehaviour {
 					}
 					if (gameObject.transform.position.x == 5.260f )
 					{
-						gameObject.transform.position = new Vector3 (5.2595f,1.06f,-3.84f);
+						gameObject.transform.position = new Vector3 (5.2595f,1.75f,-3.84f);
 					}
 				}
 		}

@@ -264,8 +264,8 @@ public class MergeScript : MonoBehaviour {
 				wordsno++;
 			}
 			// The int overload of Random.Range excludes its upper bound. With 5 entries the chosen
-			// index is 1 to 3.
-			wordno = UnityEngine.Random.Range(1, (words.Count-1));
+			// index is 0 to 3, leaving out the empty entry after the trailing comma.
+			wordno = UnityEngine.Random.Range(0, (words.Count-1));
 		}
 		
 		strrigitinst = string.Empty;
@@ -361,8 +361,8 @@ public class MergeScript : MonoBehaviour {
 			i++;
 		}
 		
-		// Same range rule as in Initialize: with 5 entries the index is 1 to 3.
-		wordno = UnityEngine.Random.Range(1, (words.Count-1));
+		// Same range rule as in Initialize: with 5 entries the index is 0 to 3.
+		wordno = UnityEngine.Random.Range(0, (words.Count-1));
 		strrigitinst = string.Empty;
 		strrigitinst = string.Empty;
 		
@@ -420,12 +420,12 @@ public class MergeScript : MonoBehaviour {
 		if (mode == "Play" && levelcompl==false && isInitialize && !PauseBool) {
 			isgenerate = true;
 			xPos = UnityEngine.Random.Range(-6.5f, 6.5f);
-			// The upper bound is excluded here too: with 20 decoy letters the index is 0 to 18.
-			no = UnityEngine.Random.Range(0, (notcurrentword.Count - 1));
+			// The upper bound is excluded here too: with 20 decoy letters the index is 0 to 19.
+			no = UnityEngine.Random.Range(0, notcurrentword.Count);
 			
 			str4inst=(notcurrentword[no]).ToString();
 			
-			if( xPos>xPos1+5F || xPos<xPos1+5F && str4inst!=String.Empty)
+			if( xPos>xPos1+5F || xPos<xPos1-5F && str4inst!=String.Empty)
 			{
 				
 				GameObject wrongletters;
@@ -441,7 +441,7 @@ public class MergeScript : MonoBehaviour {
 				
 				if(str4inst!=String.Empty)
 				{
-					g.transform.GetChild(0).GetComponent<TextMesh>().text= str4inst;
+					wrongletters.transform.GetChild(0).GetComponent<TextMesh>().text= str4inst;
 				}
 				
 				val = true;
@@ -464,7 +464,7 @@ public class MergeScript : MonoBehaviour {
 			strrigitinst=(strprint[curword]).ToString();
 			
 			// When the right letter would fall within 10 units of the last wrong letter, it is
-			// shifted 155 units left, far outside the -6.5 to 6.5 spawn band.
+			// moved to 6 units from it, toward the middle, inside the -6.5 to 6.5 spawn band.
 			if(xPos1>xPos+10F || xPos1<xPos-10F)
 			{
 				offsetStatus = true;
@@ -473,7 +473,7 @@ public class MergeScript : MonoBehaviour {
 			else
 			{
 				offsetStatus = false;
-				xPos1 = xPos1 - 155;
+				xPos1 = xPos > 0 ? xPos - 6F : xPos + 6F;
 			}
 			
 			
@@ -490,7 +490,7 @@ public class MergeScript : MonoBehaviour {
 					rightletters = Instantiate( g, new Vector3( xPos1, yPos1, -3.83f ), Quaternion.Euler( -90.91F, 180.010F, -3.830F ) ) as GameObject;
 				}
 				
-				g.transform.GetChild(0).GetComponent<TextMesh>().text= strrigitinst;
+				rightletters.transform.GetChild(0).GetComponent<TextMesh>().text= strrigitinst;
 				
 				isgenerate = false;
 			}
@@ -920,7 +920,7 @@ public class MergeScript : MonoBehaviour {
 				ScoreObj.GetComponent<TextMesh>().text = "+100";
 				
 				if(ScoreObj.GetComponent<TextMesh>().text == "+100") {
-					ScoreObj.GetComponent<TextMesh>().font.material.color = Color.white;
+					ScoreObj.renderer.material.color = Color.white;
 				}
 				
 				
@@ -944,7 +944,7 @@ public class MergeScript : MonoBehaviour {
 				ScoreObj.GetComponent<TextMesh>().text = "-50";
 				
 				if(ScoreObj.GetComponent<TextMesh>().text == "-50") {
-					ScoreObj.GetComponent<TextMesh>().font.material.color = Color.red;
+					ScoreObj.renderer.material.color = Color.red;
 				}
 				
 				failbuzzer.audio.Play();

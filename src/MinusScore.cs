@@ -75,7 +75,7 @@ public class MinusScore : MonoBehaviour {
 				rightchr=false;
 				ScoreObj = Instantiate(Resources.Load("ScoreObj") as GameObject, new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y, col.gameObject.transform.position.z), Quaternion.identity) as GameObject;
 				ScoreObj.GetComponent<TextMesh>().text = "-50";
-				ScoreObj.GetComponent<TextMesh>().font.material.color = Color.red;	
+				ScoreObj.renderer.material.color = Color.red;	
 				glassBroke.audio.Play();
 				
 			

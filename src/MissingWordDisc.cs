@@ -245,6 +245,7 @@ public class MissingWordDisc : MonoBehaviour
 	void Initialize()
 	{
 		currentstring = string.Empty;
+		words.Clear();
 		
 	    isexist = false;
 		
@@ -308,16 +309,15 @@ public class MissingWordDisc : MonoBehaviour
 				words.Add(a.ToString());
 				k++;
 			}
-			wordno = Random.Range(1,words.Count-1);
+			wordno = Random.Range(0,words.Count-1);
 		}
 		
 		k = 0;
 		curword = 0;
 		isGameOver = false;
-		// Random.Range with ints excludes the upper bound, so the first and last list entries are
-		// never chosen; "ROSE," splits into two entries and gives Range(1,1), which returns 1 and
-		// points past the last entry.
-		wordno = Random.Range(1,words.Count-1);
+		// Random.Range with ints excludes the upper bound, so the last list entry, empty after the
+		// trailing comma, is never chosen; "ROSE," splits into two entries and gives Range(0,1).
+		wordno = Random.Range(0,words.Count-1);
 		currentstring = words[wordno].ToString();
         strrigitinst = string.Empty;
         strrigitinst = string.Empty;
@@ -350,9 +350,8 @@ public class MissingWordDisc : MonoBehaviour
 		
 		if(currentstring.Length > 0)
         {
-            // misschar1 and misschar2 hold '\0' on the first pass, so the first branch is always
-            // taken.
-            if(misschar1 != ' ')
+            // A chosen space is replaced by the letter after it.
+            if(currentstring[missword1] != ' ')
             {
                 misschar1 = currentstring[missword1];
             }
@@ -361,7 +360,7 @@ public class MissingWordDisc : MonoBehaviour
                 misschar1 = currentstring[missword1 + 1];
             }
     		
-            if(misschar2 != ' ')
+            if(currentstring[missword2] != ' ')
             {
                 misschar2 = currentstring[missword2];
             }
@@ -490,20 +489,20 @@ public class MissingWordDisc : MonoBehaviour
 			}
 			if(!str4inst.Equals(string.Empty))
             {
+				GameObject wrongletters;
 				// This condition is always true, so the first rotation is always used.
 				if(str4inst != "J" || str4inst != "L" || str4inst != "I")
 				{
-					Instantiate(g,new Vector3(xPos,9.5f,-3.83f),Quaternion.Euler(-90.910f,-180.010f,0.230f));
+					wrongletters = Instantiate(g,new Vector3(xPos,9.5f,-3.83f),Quaternion.Euler(-90.910f,-180.010f,0.230f)) as GameObject;
             	}
 				else
 				{
-					Instantiate(g,new Vector3(xPos,9.5f,-3.83f),Quaternion.Euler(-90.910f,180.010f,0.230f));
+					wrongletters = Instantiate(g,new Vector3(xPos,9.5f,-3.83f),Quaternion.Euler(-90.910f,180.010f,0.230f)) as GameObject;
 				}
 				if(str4inst != string.Empty)
 				{	
-				// The text is set on the prefab, not the new instance, so it shows on spheres
-				// spawned after this one.
-				g.transform.GetChild(0).GetComponent<TextMesh>().text = str4inst;
+				// The text is set on the new sphere, so the prefab keeps its own.
+				wrongletters.transform.GetChild(0).GetComponent<TextMesh>().text = str4inst;
 				}
 				
 				val = true;
@@ -517,10 +516,11 @@ public class MissingWordDisc : MonoBehaviour
 		
 	if(mode == "Play" && isInitialize && !levelcompl && !isGameOver)
 	{
+		GameObject rightletters = null;
 		isgenerate = true;
         xPos1 = Random.Range(-6.0f,6.0f);
-        // xPos1 and xPos both lie in -6..6, so they are never 10 apart and xPos1 is always moved
-        // 155 units left, out of view.
+        // A right sphere within 10 units of the last wrong one is moved to 6 units from it, toward
+        // the middle, so it stays in view.
         if(xPos1 > (xPos + 10.0f) || xPos1 < (xPos - 10.0f))
         {
             val = true;
@@ -529,7 +529,7 @@ public class MissingWordDisc : MonoBehaviour
         else
         {
             val = false;
-            xPos1 = xPos1-155.0f;
+            xPos1 = xPos > 0 ? xPos - 6.0f : xPos + 6.0f;
         }
         
 		if(misswordlist.Count > 0)
@@ -540,7 +540,7 @@ public class MissingWordDisc : MonoBehaviour
 			{
 				strrigitinst = misswordlist[curword].ToString();
 			}
-			if(strrigitinst == string.Empty && strrigitinst == " ")
+			if(strrigitinst == string.Empty || strrigitinst == " ")
 			{
 				curword++;
 			}
@@ -551,17 +551,17 @@ public class MissingWordDisc : MonoBehaviour
 			
 					if(strrigitinst != "J" || strrigitinst != "L" || strrigitinst != "I")
 					{
-						Instantiate(g,new Vector3(xPos1,9.5f,-3.83f),Quaternion.Euler(-90.910f,-180.010f,0.230f));
+						rightletters = Instantiate(g,new Vector3(xPos1,9.5f,-3.83f),Quaternion.Euler(-90.910f,-180.010f,0.230f)) as GameObject;
 					}
 					else
 					{
-						Instantiate(g,new Vector3(xPos1,9.5f,-3.83f),Quaternion.Euler(-90.910f,180.010f,0.230f));
+						rightletters = Instantiate(g,new Vector3(xPos1,9.5f,-3.83f),Quaternion.Euler(-90.910f,180.010f,0.230f)) as GameObject;
 					}
 			}
 			if(strrigitinst != string.Empty)
 			{
 				
-				g.transform.GetChild(0).GetComponent<TextMesh>().text = strrigitinst;
+				rightletters.transform.GetChild(0).GetComponent<TextMesh>().text = strrigitinst;
 			}
 			
 			
@@ -681,7 +681,8 @@ public class MissingWordDisc : MonoBehaviour
 				
 				if(GUI.Button(ScaleRect_C.scaledRect(670,345,120,128),string.Empty,restart))
 				{
-					Destroy(GameObject.Find("RandomLetters1(Clone)"));
+					foreach(GameObject letter in GameObject.FindGameObjectsWithTag("Letter"))
+						Destroy(letter);
 					
 					currentword = new List<string>();
 					notcurrentword = new List<char>();
@@ -751,7 +752,7 @@ public class MissingWordDisc : MonoBehaviour
 			
 			Time.timeScale = 1;
 			isGameOver = false;
-			levelcompl = false;			
+			levelcompl = curword > misswordlist.Count - 1;			
 			if(isInitialize)
 			{
 				
@@ -842,7 +843,8 @@ public class MissingWordDisc : MonoBehaviour
 				
 				if(GUI.Button(ScaleRect_C.scaledRect(650,400,120,128),string.Empty,restart))
 				{
-					Destroy(GameObject.Find("RandomLetters(Clone)"));
+					foreach(GameObject letter in GameObject.FindGameObjectsWithTag("Letter"))
+						Destroy(letter);
 					
 					currentword = new List<string>();
 					notcurrentword = new List<char>();
@@ -901,7 +903,7 @@ public class MissingWordDisc : MonoBehaviour
 							
 							ScoreObj1 = Instantiate(Resources.Load("ScoreObj") as GameObject,new Vector3(col.gameObject.transform.position.x,col.gameObject.transform.position.y + 0.3f,col.gameObject.transform.position.z),Quaternion.identity) as GameObject;
 							ScoreObj1.GetComponent<TextMesh>().text = "+100";
-							ScoreObj1.GetComponent<TextMesh>().font.material.color = Color.white;
+							ScoreObj1.renderer.material.color = Color.white;
 							
 							failbuzzer.audio.Stop();
 							waterdropaudio.audio.Play();
@@ -929,7 +931,7 @@ public class MissingWordDisc : MonoBehaviour
 							
 							ScoreObj1 = Instantiate(Resources.Load("ScoreObj") as GameObject,new Vector3(col.gameObject.transform.position.x,col.gameObject.transform.position.y,col.gameObject.transform.position.z),Quaternion.identity) as GameObject;
 							ScoreObj1.GetComponent<TextMesh>().text = "-50";
-							ScoreObj1.GetComponent<TextMesh>().font.material.color = Color.red;
+							ScoreObj1.renderer.material.color = Color.red;
 							
 							failbuzzer.audio.Play();
 							falsecounter = falsecounter + 1;

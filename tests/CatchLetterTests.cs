@@ -18,7 +18,7 @@ namespace Tests
 			while (MergeScript.falsecounter < 5)
 			{
 				var (lives, score) = (MergeScript.falsecounter, MergeScript.score);
-				CatchOne(t => !MergeScript.strprint.Contains(t));
+				Catch(Basket, t => !MergeScript.strprint.Contains(t), () => MergeScript.falsecounter == 5); // a missed needed letter costs a life too
 				Assert.True(MergeScript.falsecounter > lives && MergeScript.score <= score - 50);
 			}
 		}
@@ -48,6 +48,18 @@ namespace Tests
 		}
 
 		[Fact]
+		public void EachLetterShowsItsOwnTextAndTheNeededOneFallsInView()
+		{
+			Fruit();
+			var prefab = Basket.GetComponent<MergeScript>().g;
+			Assert.Equal(MergeScript.str4inst, Text(GameObject.Find("RandomLetters1(Clone)")));
+			Assert.Equal("?", Text(prefab));
+			Do("wait 8.1");
+			Assert.True(InView(MergeScript.strprint[1].ToString()), Host.Screen());
+			Assert.Equal("?", Text(prefab));
+		}
+
+		[Fact]
 		public void FiveWrongCatchesEndTheGame()
 		{
 			Fruit();
@@ -65,6 +77,7 @@ namespace Tests
 			Assert.True(Until(() => MergeScript.falsecounter == 1));
 			Assert.Equal(-50, MergeScript.score);
 			Assert.Contains("label 815,50,100,80 \"0\"", Do("wait 0.03"));
+			OnlyThePopupTurnsRed();
 		}
 
 		[Fact]

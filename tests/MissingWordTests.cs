@@ -24,7 +24,7 @@ namespace Tests
 			while (MissingWordDisc.falsecounter < 5)
 			{
 				var (lives, score) = (MissingWordDisc.falsecounter, MissingWordDisc.score);
-				Catch(Basket, t => !Game.currentstring.Contains(t));
+				Catch(Basket, t => !Game.currentstring.Contains(t), () => MissingWordDisc.falsecounter == 5); // a missed needed letter costs a life too
 				Assert.True(MissingWordDisc.falsecounter > lives && MissingWordDisc.score <= score - 50);
 			}
 		}
@@ -46,9 +46,31 @@ namespace Tests
 				Assert.Equal(100 * (n + 1), MissingWordDisc.score);
 				Assert.Equal(need, game.originalstr[blanks[n]]);
 			}
-			var screen = Do("wait 1.1");
+			Do("wait 0.5");
+			Assert.True(game.levelcompl);
+			var screen = Do("wait 0.6");
 			Assert.Contains("texture 265,195,512,272 LevelComplete", screen);
 			Assert.Contains($"label 450,303,100,80 \"{100 * blanks.Count}\"", screen);
+		}
+
+		[Fact]
+		public void EachLetterShowsItsOwnTextAndTheNeededOneFallsInView()
+		{
+			var game = Flower();
+			Assert.Equal(MissingWordDisc.str4inst, Text(GameObject.Find("RandomLetters1(Clone)")));
+			Assert.Equal("?", Text(game.g));
+			Do("wait 8.1");
+			Assert.True(InView(game.misswordlist[0].ToString()), Host.Screen());
+			Assert.Equal("?", Text(game.g));
+		}
+
+		[Fact]
+		public void ANeededLetterThatReachesTheFloorCostsFiftyAndALife()
+		{
+			Flower();
+			Assert.True(Until(() => MissingWordDisc.falsecounter == 1));
+			Assert.Equal(-50, MissingWordDisc.score);
+			OnlyThePopupTurnsRed();
 		}
 
 		[Fact]

@@ -35,17 +35,31 @@ namespace Tests
 		/// <summary>Keeps a letter game's basket out of the letters' way.</summary>
 		public static void Park(Transform basket) => basket.position = new Vector3(12, basket.position.y, basket.position.z);
 
-		/// <summary>Waits for a falling letter in view that passes the test, puts the basket under it and waits until it lands.</summary>
-		public static string Catch(Transform basket, System.Func<string, bool> wanted)
+		/// <summary>Waits for a falling letter in view that passes the test, puts the basket under it and waits until it lands; null if the game is over first.</summary>
+		public static string Catch(Transform basket, System.Func<string, bool> wanted, System.Func<bool> over = null)
 		{
 			GameObject letter = null;
 			Assert.True(Until(() => (letter = System.Linq.Enumerable.FirstOrDefault(GameObject.FindGameObjectsWithTag("Letter"), l =>
-				l.transform.position.x > -7 && l.transform.position.y > 3 && wanted(l.GetComponentInChildren<TextMesh>().text))) != null), Host.Screen());
+				l.transform.position.x > -7 && l.transform.position.y > 3 && wanted(l.GetComponentInChildren<TextMesh>().text))) != null || over?.Invoke() == true), Host.Screen());
+			if (letter == null) return null;
 			var text = letter.GetComponentInChildren<TextMesh>().text;
 			basket.position = new Vector3(letter.transform.position.x, basket.position.y, basket.position.z);
 			Assert.True(Until(() => !letter, 3));
 			Park(basket);
 			return text;
+		}
+
+		/// <summary>The text a falling letter, or the letter prefab, shows.</summary>
+		public static string Text(GameObject letter) => letter.transform.GetChild(0).GetComponent<TextMesh>().text;
+
+		/// <summary>Whether a letter showing the text is falling where the basket can reach it.</summary>
+		public static bool InView(string text) => GameObject.FindGameObjectsWithTag("Letter").Any(l => System.Math.Abs(l.transform.position.x) <= 6.5f && Text(l) == text);
+
+		/// <summary>The -50 popup is red, and the popups' shared font keeps its colour.</summary>
+		public static void OnlyThePopupTurnsRed()
+		{
+			Assert.Equal(Color.red, GameObject.Find("ScoreObj(Clone)").renderer.material.color);
+			Assert.Equal(Color.white, ((GameObject)Resources.Load("ScoreObj")).GetComponent<TextMesh>().font.material.color);
 		}
 
 		/// <summary>Runs the commands in turn and gives the last screen print.</summary>

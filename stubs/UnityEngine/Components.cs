@@ -30,7 +30,12 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
+		Material own;
+
 		public bool enabled = true;
+
+		/// <summary>This renderer's own material, made on first use, so changing it changes this object alone.</summary>
+		public Material material => own ??= new Material();
 	}
 
 	public class MeshRenderer : Renderer { }

@@ -98,6 +98,7 @@ namespace UnityEngine
 		public Rigidbody rigidbody => GetComponent<Rigidbody>();
 		public Collider collider => GetComponent<Collider>();
 		public GUIText guiText => GetComponent<GUIText>();
+		public Renderer renderer => GetComponent<Renderer>();
 
 		/// <summary>Calls the method on every script of this object, with or without the argument.</summary>
 		public void SendMessage(string methodName, object value = null) => Engine.SendAll(this, methodName, value);
