@@ -300,7 +300,7 @@ public class Selrovex : MonoBehaviour
                 subword="AUNT";
                 break;
             case "FRICHER":
-                mainword = "FRIEND";
+                mainword = "FRI";
                 subword="CHER";
                 break;
             case "FRIENDECTOR":
@@ -337,7 +337,7 @@ public class Selrovex : MonoBehaviour
                 break;
             case "FRIENDTAINER":
                 mainword = "FRIEND";
-                subword="AINER";
+                subword="TAINER";
                 break;
             // The main word is cut short in this blend. "FRIEN" (5) + "TIST" (4) = "FRIENTIST"
             // (9), so callers should not assume mainword is always "FRIEND" for keys starting with
@@ -427,7 +427,7 @@ public class Selrovex : MonoBehaviour
                 break;
             case "PROTECTIST":
                 mainword = "PROTECT";
-                subword="TIST";
+                subword="IST";
                 break;
             case "PROTECTESSER":
                 mainword = "PROTECT";
@@ -601,7 +601,7 @@ public class Selrovex : MonoBehaviour
                 subword="ESSER";
                 break;
             case "DRIVEF":
-                mainword = "DRIVE";
+                mainword = "DRIV";
                 subword="EF";
                 break;
             case "DRIVICIAN":
@@ -680,9 +680,8 @@ public class Selrovex : MonoBehaviour
                 mainword = "ALARM";
                 subword="ESSER";
                 break;
-            // This key contains a space, so only input with that exact space matches. The outputs
-            // drop it: "ALARM" (5) + "CHEF" (4) = 9 letters, from a 10-character key.
-            case "ALARM CHEF":
+            // "ALARM" (5) + "CHEF" (4) = "ALARMCHEF" (9).
+            case "ALARMCHEF":
                 mainword = "ALARM";
                 subword="CHEF";
                 break;
@@ -728,7 +727,7 @@ public class Selrovex : MonoBehaviour
                 break;
             case "MENTORANKER":
                 mainword = "MENTOR";
-                subword="EANKER";
+                subword="ANKER";
                 break;
             case "MENTORIVER":
                 mainword = "MENTOR";
@@ -736,7 +735,7 @@ public class Selrovex : MonoBehaviour
                 break;
             case "MENTORCLOCK":
                 mainword = "MENTOR";
-                subword="IVER";
+                subword="CLOCK";
                 break;
             case "MENTORECTIVE":
                 mainword = "MENTOR";
@@ -802,10 +801,10 @@ public class Selrovex : MonoBehaviour
                 mainword = "DETECT";
                 subword="RIEND";
                 break;
-            // "DETECTIVE" (9) + "ECTOR" (5) = "DETECTIVECTOR" (14). This is one of the longest
+            // "DETECTIV" (8) + "ECTOR" (5) = "DETECTIVECTOR" (13). This is one of the longest
             // keys in the table.
             case "DETECTIVECTOR":
-                mainword = "DETECTIVE";
+                mainword = "DETECTIV";
                 subword="ECTOR";
                 break;
             case "DETECTANKER":
@@ -839,7 +838,7 @@ public class Selrovex : MonoBehaviour
                 break;
             case "DETECTIST":
                 mainword = "DETECT";
-                subword="TIST";
+                subword="IST";
                 break;
             case "DETECTESSER":
                 mainword = "DETECT";
@@ -929,7 +928,7 @@ public class Selrovex : MonoBehaviour
                 break;
             case "PRANKSTEF":
                 mainword = "PRANK";
-                subword="EF";
+                subword="STEF";
                 break;
             case "PRANKICIAN":
                 mainword = "PRANK";
@@ -953,7 +952,7 @@ public class Selrovex : MonoBehaviour
                 break;
             case "REFERMOM":
                 mainword = "REFER";
-                subword="OM";
+                subword="MOM";
                 break;
             case "REFERAUNT":
                 mainword = "REFER";
@@ -1013,7 +1012,7 @@ public class Selrovex : MonoBehaviour
                 break;
             case "REFEREECIAN":
                 mainword = "REFER";
-                subword="EEICIAN";
+                subword="EECIAN";
                 break;
             case "REFERAID":
                 mainword = "REFER";
@@ -1101,7 +1100,7 @@ public class Selrovex : MonoBehaviour
                 subword="AID";
                 break;
             case "ENTERTAINTEEN":
-                mainword = "ENTERT";
+                mainword = "ENTERTAINT";
                 subword="EEN";
                 break;
             // The split can fall well before the end of the recognisable stem. "ENTER" (5) +
@@ -1209,7 +1208,7 @@ public class Selrovex : MonoBehaviour
                 break;
             case "HAIRDRIEND":
                 mainword = "HAIRDR";
-                subword="RIEND";
+                subword="IEND";
                 break;
             case "HAIRDRECTOR":
                 mainword = "HAIRDR";
@@ -1250,7 +1249,7 @@ public class Selrovex : MonoBehaviour
                 subword="AINER";
                 break;
             case "HAIRDRARTIST":
-                mainword = "HAIRD";
+                mainword = "HAIRDR";
                 subword="ARTIST";
                 break;
             case "HAIRDRESSEF":
@@ -1258,7 +1257,7 @@ public class Selrovex : MonoBehaviour
                 subword="EF";
                 break;
             case "HAIRDRICIAN":
-                mainword = "HAITRDR";
+                mainword = "HAIRDR";
                 subword="ICIAN";
                 break;
             case "HAIRDRESSAID":
@@ -1279,7 +1278,7 @@ public class Selrovex : MonoBehaviour
                 break;
             case "CHEFMOM":
                 mainword = "CHEF";
-                subword="OM";
+                subword="MOM";
                 break;
             case "CHEFAUNT":
                 mainword = "CHEF";
@@ -1305,10 +1304,8 @@ public class Selrovex : MonoBehaviour
                 mainword = "CHEF";
                 subword="IVER";
                 break;
-            // This key ends in a tab character and has a space inside, and both are part of the
-            // exact match. The outputs omit them: "CHEFARM" (7) + "CLOCK" (5) = 12 letters, from a
-            // 14-character key.
-            case "CHEFARM CLOCK\t":
+            // "CHEFARM" (7) + "CLOCK" (5) = "CHEFARMCLOCK" (12).
+            case "CHEFARMCLOCK":
                 mainword = "CHEFARM";
                 subword="CLOCK";
                 break;
@@ -1349,15 +1346,15 @@ public class Selrovex : MonoBehaviour
                 subword="AID";
                 break;
             case "CHEFEEN":
-                mainword = "CHEFDR";
+                mainword = "CHEF";
                 subword="EEN";
                 break;
             case "CHEFETARY":
-                mainword = "CHEFD";
-                subword="RETARY";
+                mainword = "CHEF";
+                subword="ETARY";
                 break;
             case "CHEFOSS":
-                mainword = "CHEFDR";
+                mainword = "CHEF";
                 subword="OSS";
                 break;
             case "MAGICOM":
@@ -1597,7 +1594,7 @@ public class Selrovex : MonoBehaviour
                 break;
             case "QUEENETARY":
                 mainword = "QUEEN";
-                subword="RETARY";
+                subword="ETARY";
                 break;
             case "QUEENOSS":
                 mainword = "QUEEN";
@@ -1686,7 +1683,7 @@ public class Selrovex : MonoBehaviour
                 break;
             case "BOSSMOM":
                 mainword = "BOSS";
-                subword="OM";
+                subword="MOM";
                 break;
             case "BOSSAUNT":
                 mainword = "BOSS";
@@ -1728,7 +1725,7 @@ public class Selrovex : MonoBehaviour
                 mainword = "BOSS";
                 subword="ANKSTER";
                 break;
-            case "BOFEREE":
+            case "BOSSEREE":
                 mainword = "BOSS";
                 subword="EREE";
                 break;
