@@ -17,6 +17,9 @@ namespace Tests
 			return op == "+" ? a + b : op == "-" ? a - b : op == "X" ? a * b : a / b;
 		}
 
+		/// <summary>The signs of the next questions, skipping each.</summary>
+		static System.Collections.Generic.List<string> Signs(int count) => Enumerable.Range(0, count).Select(_ => { var op = Label("Operation"); Do("click skip"); return op; }).ToList();
+
 		static string Type(int number) => Do(number.ToString().Select(d => "click g" + d).ToArray());
 
 		static void Arithmetic()
@@ -69,17 +72,13 @@ namespace Tests
 		{
 			Arithmetic();
 			Do("click substr", "click mul", "click div", "click playBtn");
-			var signs = Enumerable.Range(0, 20).Select(_ => { var op = Label("Operation"); Do("click skip"); return op; });
-			Assert.All(signs, s => Assert.Equal("+", s));
+			Assert.All(Signs(20), s => Assert.Equal("+", s));
 			Do("click homebtn", "click mul", "click playBtn");
-			signs = Enumerable.Range(0, 30).Select(_ => { var op = Label("Operation"); Do("click skip"); return op; }).ToList();
-			Assert.Equal(new[] { "+", "X" }, signs.Distinct().OrderBy(s => s));
+			Assert.Equal(new[] { "+", "X" }, Signs(30).Distinct().OrderBy(s => s));
 			Do("click homebtn", "click add", "click playBtn");
-			signs = Enumerable.Range(0, 20).Select(_ => { var op = Label("Operation"); Do("click skip"); return op; }).ToList();
-			Assert.All(signs, s => Assert.Equal("X", s));
+			Assert.All(Signs(20), s => Assert.Equal("X", s));
 			Do("click backbtn", "click substr", "click playBtn");
-			signs = Enumerable.Range(0, 30).Select(_ => { var op = Label("Operation"); Do("click skip"); return op; }).ToList();
-			Assert.Equal(new[] { "-", "X" }, signs.Distinct().OrderBy(s => s));
+			Assert.Equal(new[] { "-", "X" }, Signs(30).Distinct().OrderBy(s => s));
 		}
 
 		[Fact]

@@ -50,13 +50,8 @@ namespace Tests
 		[Fact]
 		public void EachLetterShowsItsOwnTextAndTheNeededOneFallsInView()
 		{
-			Fruit();
-			var prefab = Basket.GetComponent<MergeScript>().g;
-			Assert.Equal(MergeScript.str4inst, Text(GameObject.Find("RandomLetters1(Clone)")));
-			Assert.Equal("?", Text(prefab));
-			Do("wait 8.1");
-			Assert.True(InView(MergeScript.strprint[1].ToString()), Host.Screen());
-			Assert.Equal("?", Text(prefab));
+			var word = Fruit();
+			Play.EachLetterShowsItsOwnTextAndTheNeededOneFallsInView(Basket.GetComponent<MergeScript>().g, MergeScript.str4inst, word[1].ToString());
 		}
 
 		[Fact]

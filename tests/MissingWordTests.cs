@@ -57,11 +57,7 @@ namespace Tests
 		public void EachLetterShowsItsOwnTextAndTheNeededOneFallsInView()
 		{
 			var game = Flower();
-			Assert.Equal(MissingWordDisc.str4inst, Text(GameObject.Find("RandomLetters1(Clone)")));
-			Assert.Equal("?", Text(game.g));
-			Do("wait 8.1");
-			Assert.True(InView(game.misswordlist[0].ToString()), Host.Screen());
-			Assert.Equal("?", Text(game.g));
+			Play.EachLetterShowsItsOwnTextAndTheNeededOneFallsInView(game.g, MissingWordDisc.str4inst, game.misswordlist[0].ToString());
 		}
 
 		[Fact]

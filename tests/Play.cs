@@ -52,8 +52,18 @@ namespace Tests
 		/// <summary>The text a falling letter, or the letter prefab, shows.</summary>
 		public static string Text(GameObject letter) => letter.transform.GetChild(0).GetComponent<TextMesh>().text;
 
-		/// <summary>Whether a letter showing the text is falling where the basket can reach it.</summary>
-		public static bool InView(string text) => GameObject.FindGameObjectsWithTag("Letter").Any(l => System.Math.Abs(l.transform.position.x) <= 6.5f && Text(l) == text);
+		/// <summary>
+		/// The first letter shows the first wrong letter drawn, the prefab keeps its "?", and once the
+		/// first right letter is dropped at 8 s, one showing the needed letter falls where the basket can reach it.
+		/// </summary>
+		public static void EachLetterShowsItsOwnTextAndTheNeededOneFallsInView(GameObject prefab, string firstWrong, string needed)
+		{
+			Assert.Equal(firstWrong, Text(GameObject.Find("RandomLetters1(Clone)")));
+			Assert.Equal("?", Text(prefab));
+			Do("wait 8.1");
+			Assert.True(GameObject.FindGameObjectsWithTag("Letter").Any(l => System.Math.Abs(l.transform.position.x) <= 6.5f && Text(l) == needed), Host.Screen());
+			Assert.Equal("?", Text(prefab));
+		}
 
 		/// <summary>The -50 popup is red, and the popups' shared font keeps its colour.</summary>
 		public static void OnlyThePopupTurnsRed()
