@@ -5,7 +5,7 @@ using UnityEngine;
 /// Turns one combined puzzle word into its two parts: a main word taken from the front and the
 /// fragment left after it. The table is fixed in code, and nothing is loaded at runtime.
 /// </summary>
-public class Selrovex : MonoBehaviour
+public class MixWordSplitter : MonoBehaviour
 {
 
     /// <summary>
