@@ -39,13 +39,12 @@ public class Buttonmgmt : MonoBehaviour {
                          num.transform.GetChild(0).GetComponent<UISprite>().enabled = true;
                          let.GetComponent<BoxCollider>().enabled = true;
                          num.GetComponent<BoxCollider>().enabled = true;
-                         UITweener anim;
                          // UITweener.Begin restarts a TweenTransform on the given object with a
-                         // one-second duration; anim is reassigned and never read.
-                         anim = UITweener.Begin<TweenTransform>(cls,1f);
-                         anim = UITweener.Begin<TweenTransform>(alph,1f);
-                         anim = UITweener.Begin<TweenTransform>(catchlettr,1f);
-                         anim = UITweener.Begin<TweenTransform>(misslettr,1f);
+                         // one-second duration.
+                         UITweener.Begin<TweenTransform>(cls,1f);
+                         UITweener.Begin<TweenTransform>(alph,1f);
+                         UITweener.Begin<TweenTransform>(catchlettr,1f);
+                         UITweener.Begin<TweenTransform>(misslettr,1f);
                          cl.transform.GetChild(0).GetComponent<UISprite>().enabled = false;
                          ml.transform.GetChild(0).GetComponent<UISprite>().enabled = false;
 
@@ -54,9 +53,8 @@ public class Buttonmgmt : MonoBehaviour {
                      {
                          
                         
-                         UITweener anim;
-                         anim = UITweener.Begin<TweenTransform>(alph,1f);
-                         anim = UITweener.Begin<TweenTransform>(cls,1f);
+                         UITweener.Begin<TweenTransform>(alph,1f);
+                         UITweener.Begin<TweenTransform>(cls,1f);
                          // Disabling cl's collider here makes the next main-button press take the
                          // first branch, and leaves the hidden letter buttons unclickable.
                          cl.GetComponent<BoxCollider>().enabled = false;
@@ -95,9 +93,8 @@ public class Buttonmgmt : MonoBehaviour {
                      if (!cl.GetComponent<BoxCollider>().enabled )
                      {
                        
-                         UITweener anim;
-                         anim = UITweener.Begin<TweenTransform>(catchlettr,1f);
-                         anim = UITweener.Begin<TweenTransform>(misslettr,1f);
+                         UITweener.Begin<TweenTransform>(catchlettr,1f);
+                         UITweener.Begin<TweenTransform>(misslettr,1f);
                          cl.transform.GetChild(0).GetComponent<UISprite>().enabled = true;
                          ml.transform.GetChild(0).GetComponent<UISprite>().enabled = true;
                          cl.GetComponent<TweenTransform>().enabled = true;
@@ -167,13 +164,12 @@ public class Buttonmgmt : MonoBehaviour {
                      }
                      else
                      {
-                         UITweener anim;
                          // Collapse tweens run on the cat* objects, which are separate from the
                          // catch* buttons whose colliders are switched.
-                         anim = UITweener.Begin<TweenTransform>(catflower,1f);
-                         anim = UITweener.Begin<TweenTransform>(catfruit,1f);
-                         anim = UITweener.Begin<TweenTransform>(catanimal,1f);
-                         anim = UITweener.Begin<TweenTransform>(catdisc,1f);
+                         UITweener.Begin<TweenTransform>(catflower,1f);
+                         UITweener.Begin<TweenTransform>(catfruit,1f);
+                         UITweener.Begin<TweenTransform>(catanimal,1f);
+                         UITweener.Begin<TweenTransform>(catdisc,1f);
                          catchflower.GetComponent<BoxCollider>().enabled = false;
                          catchfruit.GetComponent<BoxCollider>().enabled = false;
                          catchanimal.GetComponent<BoxCollider>().enabled = false;
@@ -212,13 +208,12 @@ public class Buttonmgmt : MonoBehaviour {
                      }
                      else
                      {
-                         UITweener anim1;
                          // As in catchLetterEnab, the tweens target the mis* objects, not the
                          // miss* buttons.
-                         anim1 = UITweener.Begin<TweenTransform>(misflower,1f);
-                         anim1 = UITweener.Begin<TweenTransform>(misfruit,1f);
-                         anim1 = UITweener.Begin<TweenTransform>(misani,1f);
-                         anim1 = UITweener.Begin<TweenTransform>(misdisc,1f);
+                         UITweener.Begin<TweenTransform>(misflower,1f);
+                         UITweener.Begin<TweenTransform>(misfruit,1f);
+                         UITweener.Begin<TweenTransform>(misani,1f);
+                         UITweener.Begin<TweenTransform>(misdisc,1f);
                          missdisc.GetComponent<BoxCollider>().enabled = false;
                          missflower.GetComponent<BoxCollider>().enabled = false;
                          missfruit.GetComponent<BoxCollider>().enabled = false;

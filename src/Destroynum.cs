@@ -174,7 +174,6 @@ IEnumerator Load(int no){
 				// Random.Range with ints excludes its upper bound, so any entry of the pool can be
 				// picked.
 				no1 [i] = availEn [Random.Range (0, availEn.Count)];
-				int temp = no1 [i];
 				
 				
 				n = i + 1;
@@ -187,7 +186,7 @@ IEnumerator Load(int no){
 				}
 				t [i] = no1 [i].ToString ();
 				// Remove drops the value that was picked, so no number is dealt twice.
-				availEn.Remove (temp);
+				availEn.Remove (no1 [i]);
 
 				i++;
 			}
@@ -204,9 +203,8 @@ IEnumerator Load(int no){
 				n = i+1;
 				
 				GameObject.Find("Level10(Clone)/g"+n).GetComponent<TextMesh>().text = no1[i].ToString();
-				int temp = no1[i];
 				
-				availEn.Remove(temp);
+				availEn.Remove(no1[i]);
 				
 				i++;
 			}

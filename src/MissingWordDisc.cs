@@ -988,9 +988,7 @@ public class MissingWordDisc : MonoBehaviour
 		width = width*Screen.width/customWidth;
 		height = height*Screen.height/customHeight;
 		
-		Rect r = new Rect(x, y, width, height);
-		
-		return r;
+		return new Rect(x, y, width, height);
 	}
 	
 
