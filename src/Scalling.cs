@@ -15,7 +15,7 @@ public class Scalling : MonoBehaviour {
 	
 	void Start () {
 
-		myGUITexture.pixelInset = new Rect(0,0,(float)Screen.width,(float)Screen.height);
+		myGUITexture.pixelInset = new Rect(0,0,Screen.width,Screen.height);
 		
 	}
 	
@@ -23,7 +23,7 @@ public class Scalling : MonoBehaviour {
 	
 	void  Update (){
 		// Reapplied every frame so the texture keeps filling the screen after a resolution change.
-		myGUITexture.pixelInset  = new Rect(0,0,(float)Screen.width,(float)Screen.height);
+		myGUITexture.pixelInset  = new Rect(0,0,Screen.width,Screen.height);
 	}
 	
 	//*************************************************************
@@ -32,7 +32,7 @@ public class Scalling : MonoBehaviour {
 	void BorderEffect(){
 		LEFT = LEFT+10;
 		// With width 800, the call that reaches 810 wraps it to 0.
-		if (LEFT> (float)Screen.width)
+		if (LEFT> Screen.width)
 			LEFT=0;
 		myGUITexture.border     = new RectOffset (LEFT, 0, 0, 0);   // sets the border left, right, top, bottom.
 	}
