@@ -18,7 +18,7 @@ namespace Tests
 		static string Tap(GameObject tile)
 		{
 			var p = tile.transform.position;
-			return Do($"tap {512 + 40 * p.x} {384 - 40 * p.y}");
+			return Do($"tap {Screen.width / 2 + Camera.PixelsPerUnit * p.x} {Screen.height / 2 - Camera.PixelsPerUnit * p.y}");
 		}
 
 		/// <summary>Taps the board's tiles in the order wanted and waits for the level-complete dialog.</summary>
