@@ -17,8 +17,8 @@ namespace Tests
 
 		static string Tap(GameObject tile)
 		{
-			var p = tile.transform.position;
-			return Do($"tap {Screen.width / 2 + Camera.PixelsPerUnit * p.x} {Screen.height / 2 - Camera.PixelsPerUnit * p.y}");
+			var p = Camera.main.WorldToScreenPoint(tile.transform.position);
+			return Do($"tap {p.x} {Screen.height - p.y}");
 		}
 
 		/// <summary>Taps the board's tiles in the order wanted and waits for the level-complete dialog.</summary>
